@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using Microsoft.Win32;
-using Alririo.Empowering.Framework.Interface;
 using Alririo.Empowering.Windows.Forms;
 using eAcoustics.PowerFunctions;
 using SpeedControlLib;
