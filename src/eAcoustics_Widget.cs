@@ -250,6 +250,8 @@ namespace eAcoustics
 
 		private void imgBtn_Quiet_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if ( !this.imgBtn_Quiet.Checked )
+				return;
 			System.Threading.ThreadStart SetQ_E = new System.Threading.ThreadStart (this.SetQuietODDSpeed);
 			System.Threading.Thread SetQ_T = new System.Threading.Thread(SetQ_E);
 			SetQ_T.Start();
@@ -265,6 +267,8 @@ namespace eAcoustics
 		
 		private void imgBtn_Prof_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if ( !this.imgBtn_Prof.Checked )
+				return;
 			System.Threading.ThreadStart SetP_E = new System.Threading.ThreadStart (this.SetProfODDSpeed);
 			System.Threading.Thread SetP_T = new System.Threading.Thread(SetP_E);
 			SetP_T.Start();

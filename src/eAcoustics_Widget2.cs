@@ -354,6 +354,10 @@ namespace eAcoustics
 
 		private void imgBtn_Quiet_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if(!imgBtn_Quiet.Checked)
+			{
+				return;
+			}
 			ThreadStart t = new ThreadStart(SetQuietODDSpeed);
 			Thread th = new Thread(t);
 			th.Start();
@@ -370,6 +374,10 @@ namespace eAcoustics
 
 		private void imgBtn_Prof_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if(!imgBtn_Prof.Checked)
+			{
+				return;
+			}
 			ThreadStart t = new ThreadStart(SetProfODDSpeed);
 			Thread th = new Thread(t);
 			th.Start();

@@ -202,7 +202,7 @@ namespace Alririo.Empowering.Windows.Forms
 			SetStyle(System.Windows.Forms.ControlStyles.SupportsTransparentBackColor | System.Windows.Forms.ControlStyles.UserPaint | System.Windows.Forms.ControlStyles.AllPaintingInWmPaint, true);
 		}
 
-		/// <summary>Raises CheckedChanged when it becomes checked, and only then.</summary>
+		/// <summary>Raises CheckedChanged on every change, after a check has unchecked the siblings.</summary>
 		public bool Checked
 		{
 			get { return m_bChecked; }
@@ -212,9 +212,7 @@ namespace Alririo.Empowering.Windows.Forms
 					return;
 				m_bChecked = value;
 				Invalidate();
-				if (!value)
-					return;
-				if (Parent != null)
+				if (value && Parent != null)
 				{
 					foreach (System.Windows.Forms.Control control in Parent.Controls)
 					{
