@@ -18,7 +18,7 @@ namespace eAcoustics
 		{
 			get 
 			{
-                if ((object)_resMgr == null)
+                if (_resMgr == null)
                 {
                     global::System.Resources.ResourceManager temp = 
                         new global::System.Resources.ResourceManager("eAcoustics.Resources.eAcoustics_W",

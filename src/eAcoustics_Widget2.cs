@@ -288,7 +288,6 @@ namespace eAcoustics
             this.Name = "eAcoustics_Widget";
             this.Text = "Form1";
             this.ResumeLayout(false);
-            this.ResumeLayout(false);
 		}
 		#endregion
 
@@ -409,7 +408,7 @@ namespace eAcoustics
             
             int MainUIHandle=0;
             MainUIHandle=Alririo.Empowering.WIN32.FindWindow(null,"Alririo Empowering Technology 2.0");
-            Alririo.Empowering.WIN32.PostMessage(MainUIHandle,(UInt32)EESHOWWIDGET,(UInt32)1000,0);
+            Alririo.Empowering.WIN32.PostMessage(MainUIHandle,EESHOWWIDGET,1000,0);
 		}
 
 		private void ChangeAPSetting()
