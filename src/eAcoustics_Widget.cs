@@ -72,7 +72,7 @@ namespace eAcoustics
 			this.iAcPowerScheme = clsPwrFunctions.RdProcessorPwrScheme(this.iActiveSchemeID);
 			this.imgBtn_Quiet.Checked = false;
 			this.imgBtn_Prof.Checked = false;
-			if( this.iAcPowerScheme == 1 )
+			if( this.iAcPowerScheme == clsPwrFunctions.PO_THROTTLE_CONSTANT )
 				this.imgBtn_Quiet.Checked = true;
 			else
 				this.imgBtn_Prof.Checked = true;
@@ -257,7 +257,7 @@ namespace eAcoustics
 			SetQ_T.Start();
 
 			this.instAcDcThrottleMode.iAcDc				= 0;
-			this.instAcDcThrottleMode.AcThrottleMode	= 1;			// Quiet scheme
+			this.instAcDcThrottleMode.AcThrottleMode	= clsPwrFunctions.PO_THROTTLE_CONSTANT;			// Quiet scheme
 			clsPwrFunctions.WtProcessorPwrScheme(this.iActiveSchemeID, ref this.instAcDcThrottleMode );
 
 			clsPwrFunctions.SetSilentPwrScheme(0);
@@ -274,7 +274,7 @@ namespace eAcoustics
 			SetP_T.Start();
 
 			this.instAcDcThrottleMode.iAcDc				= 0;
-			this.instAcDcThrottleMode.AcThrottleMode	= 3;			// Professional for Quiet disable
+			this.instAcDcThrottleMode.AcThrottleMode	= clsPwrFunctions.PO_THROTTLE_ADAPTIVE;			// Professional for Quiet disable
 			clsPwrFunctions.WtProcessorPwrScheme(this.iActiveSchemeID, ref this.instAcDcThrottleMode );
 			clsPwrFunctions.SetWhisperPwrScheme(0);
 			ChangeAPSetting();

@@ -77,7 +77,7 @@ namespace eAcoustics
             label1.Text = label_Quiet.Text;
             label2.Text = label_Prof.Text;
 
-			if(iAcPowerScheme == 1) 
+			if(iAcPowerScheme == clsPwrFunctions.PO_THROTTLE_CONSTANT) 
 			{
 				imgBtn_Quiet.Checked = true;
 			}
@@ -362,7 +362,7 @@ namespace eAcoustics
 			th.Start();
 			
 			instAcDcThrottleMode.iAcDc= 0;
-			instAcDcThrottleMode.AcThrottleMode = 1;
+			instAcDcThrottleMode.AcThrottleMode = clsPwrFunctions.PO_THROTTLE_CONSTANT;
 			clsPwrFunctions.WtProcessorPwrScheme(iActiveSchemeID,ref instAcDcThrottleMode);
 			eAcoustics.PowerFunctions.clsPwrFunctions.SetSilentPwrScheme(0);
 			
@@ -382,7 +382,7 @@ namespace eAcoustics
 			th.Start();
 
 			instAcDcThrottleMode.iAcDc= 0;
-			instAcDcThrottleMode.AcThrottleMode = 3;
+			instAcDcThrottleMode.AcThrottleMode = clsPwrFunctions.PO_THROTTLE_ADAPTIVE;
 			clsPwrFunctions.WtProcessorPwrScheme(iActiveSchemeID,ref instAcDcThrottleMode);
 			eAcoustics.PowerFunctions.clsPwrFunctions.SetWhisperPwrScheme(0);
 			
