@@ -1,6 +1,6 @@
 namespace eAcoustics
 { 
-	#region eAcoustics_WResources class static class
+	#region eAcoustics_WResources class
 	///<summary>　
 	/// eAcoustics_WResources
 	/// A strongly-typed resource class, for looking up localized strings, etc.

@@ -94,7 +94,7 @@ namespace eAcoustics
 			base.Dispose( disposing );
 		}
 
-		#region Vector Char generate
+		#region Windows Form Designer generated code
 		/// <summary>
 		/// Required method for Designer support - do not modify
 		/// the contents of this method with the code editor.

@@ -8,7 +8,7 @@ using Xunit;
 namespace eAcoustics.Tests
 {
 	/// <summary>
-	/// The jobs of shared/PROJECT.md, on the widgets and the dialog as the host creates and shows them.
+	/// The jobs of the widgets and the dialog, as the host creates and shows them.
 	/// </summary>
 	public class JobTests : Host
 	{
