@@ -391,14 +391,14 @@ namespace eAcoustics
 
 		private void SetQuietODDSpeed()
 		{
-			ODDSpeedController m_oSpeedControllerCurrent = new ODDSpeedController(); 
-			m_oSpeedControllerCurrent.SetGlobalSpeed(0,2);  
+			ODDSpeedController oSpeedController = new ODDSpeedController(); 
+			oSpeedController.SetGlobalSpeed(0,2);  
 		}
 
 		private void SetProfODDSpeed()
 		{
-			ODDSpeedController m_oSpeedControllerCurrent = new ODDSpeedController(); 
-			m_oSpeedControllerCurrent.SetGlobalSpeed(0,52);   
+			ODDSpeedController oSpeedController = new ODDSpeedController(); 
+			oSpeedController.SetGlobalSpeed(0,52);   
 		}
 
 		private void picBox_Icon_Click(object sender, System.EventArgs e)
